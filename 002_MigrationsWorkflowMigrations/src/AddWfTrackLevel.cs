@@ -1,5 +1,6 @@
 using System;
 using DAL.Workflow.ApplicationContext;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
