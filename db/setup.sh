@@ -7,3 +7,4 @@ CREATE DATABASE IF NOT EXISTS Wf;
 CREATE USER IF NOT EXISTS 'wf'@'localhost' IDENTIFIED BY 'wf';
 GRANT ALL ON Wf.* TO 'wf'@'localhost';
 SQL
+mariadb Wf < "$(dirname "$0")/Wf.sql"
