@@ -61,7 +61,7 @@ namespace BLL.Workflow.AppServices.AdministrativeRequests
         /// </summary>
         public async Task<IEnumerable<object>> GetOverTimeRequestDetailsTreeAsync(int overTimeRequestId)
         {
-            var formRequest = await this.WFUnitOfWork.OverTimeRequestRepository.DbConnection
+            return await this.WFUnitOfWork.OverTimeRequestRepository.DbConnection
                                                      .WithSpExecute("Wf.OverTimeRequestGetDetailsTree")
                                                      .WithDParameters(p =>
                                                                       {
@@ -70,7 +70,6 @@ namespace BLL.Workflow.AppServices.AdministrativeRequests
                                                                       })
                                                      .WithNonQueryExecuteMapping(p => p.Get<IEnumerable<OverTimeRequestFormRequestTreeDto>>("AllRecords"))
                                                      .ExecuteCallAsync();
-            return formRequest;
         }
 
         #endregion Get-Requests
